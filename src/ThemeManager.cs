@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Resources;
 using System.Windows;
 using System.Windows.Controls;
 using Zensaro.AnalysisApplication.Infrastructure;
@@ -13,8 +15,18 @@ namespace Zensaro.AnalysisApplication.Themes
 
         public IList<string> GetThemes()
         {
-            // The list is always empty.
-            string[] themes = new string[0];
+            // Each folder's Theme.xaml is compiled into "Themes.g.resources" as "{folder}/theme.baml".
+            const string suffix = "/theme.baml";
+            string[] themes;
+            using (ResourceSet resources = new ResourceSet(
+                       typeof(ThemeManager).Assembly.GetManifestResourceStream("Themes.g.resources")))
+            {
+                themes = resources.Cast<DictionaryEntry>()
+                                  .Select(entry => (string)entry.Key)
+                                  .Where(key => key.EndsWith(suffix))
+                                  .Select(key => key.Substring(0, key.Length - suffix.Length))
+                                  .ToArray();
+            }
             return themes.ToList();
         }
 
